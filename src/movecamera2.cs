@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class movecamera2 : MonoBehaviour
+{
+	public static bool posicion;
+}
