@@ -523,6 +523,7 @@ public class controlador : MonoBehaviour
 					    pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
 
 					    ataque3 = true;
+					    iespecial = true;
 				    }
 					if(game.poder<50)
 						game.mensaje="Low Energy for this Attack";

@@ -583,6 +583,7 @@ public class controlador2 : MonoBehaviour
                         game.mensaje = string.Empty;
                         pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         ataque3 = true;
+                        iespecial = true;
                     }
                     // The warning appears only below 50. At exactly 50 the attack is refused and
                     // no message is shown.

@@ -381,6 +381,7 @@ public class controlador3 : MonoBehaviour
                     game.mensaje = "";
                     pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
                     ataque3 = true;
+                    iespecial = true;
 
                 }
                 // The message is shown only when energy is strictly below 50. At exactly 50

@@ -115,6 +115,37 @@ public class peleas
 	}
 
 	[Fact]
+	public void el_rayo_especial_cuesta_50_una_vez()
+	{
+		e.pulsar("A", 1);
+		e.pulsar("", 24);
+		e.golpe(e.rival, "FireBeamMobile(Clone)");
+		e.pulsar("", 1);
+		Assert.Equal(60, barravida2.vida2);
+		Assert.False(controlador.pespecial);
+		e.pulsar("", 100);
+		e.golpe(e.rival, "FireBeamMobile(Clone)");
+		e.pulsar("", 1);
+		Assert.Equal(70, barravida2.vida2);
+	}
+
+	[Fact]
+	public void el_rival_no_empieza_su_especial_durante_el_rayo()
+	{
+		// Left alone, the opponent starts its special on frame 224.
+		e.pulsar("", 199);
+		e.pulsar("A", 1);
+		for (int i = 0; i < 48; i++)
+		{
+			e.pulsar("", 1);
+			Assert.False(enemy.iespecial);
+		}
+		for (int i = 0; i < 600 && !enemy.iespecial; i++)
+			e.pulsar("", 1);
+		Assert.True(enemy.iespecial);
+	}
+
+	[Fact]
 	public void sin_energia_ni_rayo_ni_bola()
 	{
 		while (game.poder > 50)
