@@ -691,8 +691,8 @@ game.enemigo = 3;
 	  	   barravida2.vida2 += 4;
 	  }
 	  if (game.sayayin == 3){
-	   poder = poder - 8.0f;
-	   	   barravida2.vida9 += 8;
+	   vida = vida - 8.0f;
+	   	   barravida2.vida2 += 8;
 	  }
 	                }
 	                }

@@ -82,6 +82,26 @@ public class peleas
 	}
 
 	[Fact]
+	public void la_mano_derecha_de_la_forma_3_quita_vida_al_rival_2()
+	{
+		while (game.sayayin < 3)
+			e.pulsar("CW", 1);
+		while (game.enemigo == 1)
+		{
+			e.golpe(e.rival, "Bip01 R Foot_end");
+			e.pulsar("", 1);
+		}
+		// Landed, blocked, or let through once a block is running: never 8 of its energy.
+		for (int i = 0; i < 300; i++)
+		{
+			float vida2 = barravida2.vida2, vida9 = barravida2.vida9;
+			e.golpe(e.rival, "Bip01 R Hand");
+			Assert.Contains((barravida2.vida2 - vida2, barravida2.vida9 - vida9), new[] { (8f, 0f), (0f, 5f), (0f, 0f) });
+			e.pulsar("", 1);
+		}
+	}
+
+	[Fact]
 	public void bola_de_energia_con_f()
 	{
 		e.pulsar("F", 30);
