@@ -578,8 +578,8 @@ public class enemy3 : MonoBehaviour
 					evoluc = (GameObject)Instantiate (evol, new Vector3 (transform.position.x, transform.position.y - 1, -10), evol.transform.rotation);
 				}
 				tiempoperder = tiempoperder + 1f * Time.deltaTime;
-				// After 2 s it leaves the plane and requests activation of the opponent in slot 4.
-				if (tiempoperder > 2.0f) {
+				// On levels 1 and 3, after 2 s it leaves the plane and requests the opponent in slot 4.
+				if (tiempoperder > 2.0f && game.nivel != 2) {
 					transform.position = new Vector3 (transform.position.x, transform.position.y, -300);
 					perdio = true;
 					game.activaenemigo = true;

@@ -302,9 +302,9 @@ public class peleas
 	}
 
 	[Theory]
-	[InlineData(1, new[] { 1, 2, 3, 4 }, 7)]
-	[InlineData(2, new[] { 1, 2, 3 }, 1)]
-	public void sucesion_de_rivales(int nivel, int[] rivales, int escenaFinal)
+	[InlineData(1, new[] { 1, 2, 3, 4 }, 5, 7)]
+	[InlineData(2, new[] { 1, 2, 3 }, 1, 1)]
+	public void sucesion_de_rivales(int nivel, int[] rivales, int enemigoFinal, int escenaFinal)
 	{
 		e = new escena(nivel, 1);
 		List<int> vistos = new List<int>();
@@ -323,6 +323,7 @@ public class peleas
 			e.pulsar("", 1);
 		}
 		Assert.Equal(rivales, vistos);
+		Assert.Equal(enemigoFinal, game.enemigo);
 		Assert.Equal(escenaFinal, SceneManager.asked);
 	}
 }
