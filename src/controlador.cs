@@ -378,7 +378,7 @@ public class controlador : MonoBehaviour
 				    }
 				    if (tiempoa2 > 2f)
 				    {
-					    Destroy(pspoder3);
+					    Destroy(pspoder);
 					    ataque2 = false;
 					    tiempoa2 = 0;
                         poderlanzado = false;
@@ -502,9 +502,9 @@ public class controlador : MonoBehaviour
 			    }
 				if(mButtonA.isDown)
                 {
-					// Beam needs more than 50 energy and no active enemy 1 to 3 specials. At
+					// Beam needs more than 50 energy and no active enemy 1 to 6 specials. At
 					// exactly 50 energy neither the attack nor the low-energy message happens.
-					if(ataque==false && ataque2==false && ataque3==false&& ataque4==false && golpeado==false && caido == false && game.poder>50 && enemy.iespecial ==false && enemy2.iespecial==false && enemy3.iespecial==false && pespecial == false)
+					if(ataque==false && ataque2==false && ataque3==false&& ataque4==false && golpeado==false && caido == false && game.poder>50 && enemy.iespecial ==false && enemy2.iespecial==false && enemy3.iespecial==false && enemy4.iespecial==false && enemy5.iespecial==false && enemy6.iespecial==false && pespecial == false)
 				    {
                         camera3.SetActive(true);
                      
@@ -521,6 +521,7 @@ public class controlador : MonoBehaviour
 					    // The beam start sound goes into pspatada, so bpspatada's timer destroys
 					    // it later.
 					    pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
+					    bpspatada = true;
 
 					    ataque3 = true;
 					    iespecial = true;
@@ -549,6 +550,7 @@ public class controlador : MonoBehaviour
 					game.mensaje=string.Empty;
 					golpe = 2;
 				    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y,-10), sespada.transform.rotation);
+				    bsespada = true;
 
 			    }
 				if(mButtonF.isDown)
@@ -563,6 +565,7 @@ public class controlador : MonoBehaviour
 					    ataque2 = true;
 						    golpe = 4;
 					    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
+					    bsespada = true;
 					    game.mensaje=string.Empty;
 
 

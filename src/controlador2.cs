@@ -437,6 +437,7 @@ public class controlador2 : MonoBehaviour
                     }
                     if (tiempoa2 > 2)
                     {
+                        Destroy(pspoder);
                         ataque2 = false;
                         tiempoa2 = 0;
                         poderlanzado = false;
@@ -569,9 +570,9 @@ public class controlador2 : MonoBehaviour
                 if (mButtonA.isDown)
                 {
 
-                    // The beam requires energy strictly above 50. Only enemy, enemy2 and enemy3
-                    // iespecial are checked here.
-                    if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50 && enemy.iespecial==false && enemy2.iespecial==false && enemy3.iespecial == false && pespecial==false)
+                    // The beam requires energy strictly above 50 and no enemy special (enemy to
+                    // enemy6 iespecial) in progress.
+                    if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50 && enemy.iespecial==false && enemy2.iespecial==false && enemy3.iespecial == false && enemy4.iespecial == false && enemy5.iespecial == false && enemy6.iespecial == false && pespecial==false)
                     {
                         camera3.SetActive(true);
                         camara1.SetActive(false);
@@ -582,6 +583,7 @@ public class controlador2 : MonoBehaviour
 
                         game.mensaje = string.Empty;
                         pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bpspatada = true;
                         ataque3 = true;
                         iespecial = true;
                     }
@@ -609,6 +611,7 @@ public class controlador2 : MonoBehaviour
                     game.mensaje = string.Empty;
                     golpe = 2;
                     psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
                 }
                 
                 if (mButtonF.isDown)
@@ -625,6 +628,7 @@ public class controlador2 : MonoBehaviour
                         golpe = 4;
 
                         psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
 

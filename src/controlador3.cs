@@ -262,7 +262,7 @@ public class controlador3 : MonoBehaviour
                 }
                 if (tiempoa2 > 2)
                 {
-                    Destroy(pspoder3 );
+                    Destroy(pspoder );
                     ataque2 = false; tiempoa2 = 0;poderlanzado = false;
                 }
             }
@@ -279,8 +279,6 @@ public class controlador3 : MonoBehaviour
                 if(tiempoa3 > 0.4f && !ps3)
                 {
                     pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x+1, transform.position.y+0.5f, -10), spoder2.transform.rotation);
-                    // The button only checks for more than 50 energy, but this step takes 150, so
-                    // game.poder can fall below zero here.
                     game.poder -= 150;barravida2.vida3 -= 150;
                     ps3 = true;
                     col.caida = true;
@@ -370,23 +368,23 @@ public class controlador3 : MonoBehaviour
             }
             if (mButtonA.isDown)
             {
-                // The special is refused while enemy, enemy2 or enemy3 has a special in progress,
-                // or while this fighter's own pespecial is set. Enemies 4 to 6 are not checked
-                // here.
-                if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 50 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !pespecial)
+                // The special is refused while any enemy, enemy to enemy6, has a special in
+                // progress, or while this fighter's own pespecial is set.
+                if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 150 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !enemy4.iespecial && !enemy5.iespecial && !enemy6.iespecial && !pespecial)
                 {
                     camera3.SetActive(true);camara1.SetActive(false);camara2.SetActive(false);
                     anim["ecx.vegeta.gt.4.qc_skeleton|ref_charge_genericbeam"].speed = 3;
                     anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|ref_charge_genericbeam");
                     game.mensaje = "";
                     pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                    bpspatada = true;
                     ataque3 = true;
                     iespecial = true;
 
                 }
-                // The message is shown only when energy is strictly below 50. At exactly 50
-                // neither branch acts, so the attack quietly does nothing.
-                if (game.poder < 50)
+                // The message is shown only when energy is strictly below 150, the special's cost.
+                // At exactly 150 neither branch acts, so the attack quietly does nothing.
+                if (game.poder < 150)
                 {
                     game.mensaje = "Low Energy for this Attack";
                 }
@@ -398,6 +396,7 @@ public class controlador3 : MonoBehaviour
                 game.mensaje = "";
                 golpe = 2;
                 psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                bsespada = true;
             }
             if (mButtonF.isDown)
             {
@@ -408,6 +407,7 @@ public class controlador3 : MonoBehaviour
                     pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.5f, -10), spoder.transform.rotation);
                     ataque2 = true; golpe = 4; 
                     psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
                     game.mensaje = "";
                 }
                 if (game.poder < 50)

@@ -354,12 +354,13 @@ if (vida < 150) {
 				}
 				// The timer resets only when energy is refilled. While poder stays at 256, it
 				// keeps counting, and the refill lands on the first frame poder drops. The refill
-				// is not capped, so 230 becomes 280.
+				// is capped, so 230 becomes 256.
 				tiempopoder = tiempopoder + 1 * Time.deltaTime;
 				if (tiempopoder > 5) {
 						if (poder < 256) {
 								poder = poder + 50;
 								barravida2.vida9 -= 50;
+								if (poder > 256) { barravida2.vida9 += poder - 256; poder = 256; }
 								tiempopoder = 0;
 						}
 				}
@@ -381,7 +382,7 @@ if (vida < 150) {
 						controlador3.pespecial = false;
 				}
 				// The push is 0.4 units per frame, not scaled by deltaTime. After one second there
-				// is an even chance of a counter energy attack costing 50.
+				// is an even chance of a counter energy attack costing 50, if poder is over 50.
 				if (bmover) {
 						tiempomover = tiempomover + 1 * Time.deltaTime;
 						if (x < 43) {
@@ -389,7 +390,7 @@ if (vida < 150) {
 						}
 						if (tiempomover > 1) { 
 								accion = Random.value; 
-								if (accion < 0.5) {
+								if (accion < 0.5 && poder > 50) {
 				if(game.nivel==1)anim.CrossFade("frieza.qc_skeleton|left_medium_attack1");
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_medium_attack1");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_medium_attack1");

@@ -167,12 +167,13 @@ bspuño = false;
 tiemposonidos = 0.0f;
 }
 }
-// Regains 50 energy every 5 seconds while poder is under 256. The step can overshoot the cap: 250
-// becomes 300.
+// Regains 50 energy every 5 seconds while poder is under 256. The step stops at the cap: 250
+// becomes 256.
 tiempopoder += 1.0f * Time.deltaTime;
 if (tiempopoder > 5.0f && poder <256.0f){
 poder += 50.0f;
 	barravida2.vida9 -= 50;
+if (poder > 256.0f){ barravida2.vida9 += poder - 256.0f; poder = 256.0f; }
 tiempopoder = 0.0f;
 }
    // A special from any controller costs 50 vida and knocks the enemy down. All three flags are
@@ -202,7 +203,7 @@ tiempopoder = 0.0f;
    		  controlador3.pespecial = false;
    }
    // This runs after a beam or ball hit. It pushes the enemy 0.4 per frame toward +x, up to x =
-   // 43, for one second. It then counterattacks with a 50% chance.
+   // 43, for one second. It then counterattacks with a 50% chance, if poder is over 50.
    if (bmover){
    tiempomover += 1.0f * Time.deltaTime;
    if (x < 43.0f){
@@ -210,7 +211,7 @@ tiempopoder = 0.0f;
    }
    if (tiempomover > 1.0f){
    accion = Random.value;	
-                if (accion < .5){
+                if (accion < .5 && poder > 50.0f){
 if (game.nivel == 1){	
  anim.CrossFade ("frieza2.qc_skeleton|left_medium_attack1");
 }
@@ -302,7 +303,7 @@ tiempoenergia = 0.0f;
 }
 }
 // The slash effect spawns 1.2 s after a kick unless the enemy is down or staggered by then. Any
-// path that clears slah cancels the pending slash.
+// path that clears slah cancels the pending slash; the next kick starts the timer again.
 if (slah){
 tiempogolpe += 1.0f * Time.deltaTime;
 if (tiempogolpe > 1.2f){
@@ -437,6 +438,7 @@ pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 
 			   bpspatada = true;                  
                					 if (!slah){
                					 slah = true;                                
+               					 tiempogolpe = 0.0f;
                                           }
 					   }
 					   }

@@ -190,12 +190,16 @@ public class enemy3 : MonoBehaviour
 					}
 				}
 				tiempopoder = tiempopoder + 1.0f * Time.deltaTime;
-				// Every 5 s, 50 energy is added while poder is under 256. The check comes before
-				// the add, so 250 becomes 300.
+				// Every 5 s, 50 energy is added while poder is under 256, up to 256: 250 becomes
+				// 256.
 				if (tiempopoder > 5 && poder < 256.0f) {
 
 					poder = poder + 50.0f;
 					barravida2.vida9 = barravida2.vida9 - 50;
+					if (poder > 256.0f) {
+						barravida2.vida9 = barravida2.vida9 + poder - 256.0f;
+						poder = 256.0f;
+					}
 					tiempopoder = 0;
 				}
 				// A player special from any of the three controllers costs 50 health. The flags
@@ -224,7 +228,8 @@ public class enemy3 : MonoBehaviour
 				}
 
 				// bmover is set by a beam hit. The enemy drifts right 0.4 units per frame until x
-				// reaches 43. After 1 s it has a 50% chance of an energy counterattack.
+				// reaches 43. After 1 s it has a 50% chance of an energy counterattack, if poder
+				// is over 50.
 				if (bmover == true) {
 					tiempomover = tiempomover + 1.0f * Time.deltaTime;
 					if (x < 43.0f) {
@@ -232,7 +237,7 @@ public class enemy3 : MonoBehaviour
 					}
 					if (tiempomover > 1.0f) {
 						accion = Random.value;
-						if (accion < 0.5) {
+						if (accion < 0.5 && poder > 50.0f) {
 							if (game.nivel == 1) {
 								anim.CrossFade ("frieza3.qc_skeleton|left_medium_attack1");
 							}
@@ -577,7 +582,10 @@ public class enemy3 : MonoBehaviour
 					
 					evoluc = (GameObject)Instantiate (evol, new Vector3 (transform.position.x, transform.position.y - 1, -10), evol.transform.rotation);
 				}
-				tiempoperder = tiempoperder + 1f * Time.deltaTime;
+				// On level 2 the counter has its own step above, so it is not advanced twice.
+				if (game.nivel != 2) {
+					tiempoperder = tiempoperder + 1f * Time.deltaTime;
+				}
 				// On levels 1 and 3, after 2 s it leaves the plane and requests the opponent in slot 4.
 				if (tiempoperder > 2.0f && game.nivel != 2) {
 					transform.position = new Vector3 (transform.position.x, transform.position.y, -300);

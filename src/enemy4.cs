@@ -258,6 +258,11 @@ public class enemy4 : MonoBehaviour
 				// barravida2.vida9 counts energy spent, so it moves opposite to poder. Every
 				// change to poder needs the matching change here or the bar drifts.
 				barravida2.vida9 -= 50;
+				if (poder > 256f)
+				{
+					barravida2.vida9 += poder - 256f;
+					poder = 256f;
+				}
 				tiempopoder = 0f;
 			}
 			// A player special costs 50 health once. The three flags are cleared here so the same
@@ -286,7 +291,8 @@ public class enemy4 : MonoBehaviour
 				controlador3.pespecial = false;
 			}
 			// After a beam knockdown the enemy is pushed right 0.4 units per frame, up to x = 43.
-			// After 1 second it counterattacks with the energy shot half the time.
+			// After 1 second it counterattacks with the energy shot half the time, if poder is
+			// over 50.
 			if (bmover)
 			{
 				tiempomover += 1f * Time.deltaTime;
@@ -297,7 +303,7 @@ public class enemy4 : MonoBehaviour
 				if (tiempomover > 1f)
 				{
 					accion = UnityEngine.Random.value;
-					if (accion < 0.5)
+					if (accion < 0.5 && poder > 50f)
 					{
 						if (game.nivel == 1)
 						{

@@ -116,6 +116,9 @@ public class peleas
 		Assert.EndsWith("|back_flip", clip(e.rival));
 		e.pulsar("", 10);
 		Assert.True(e.rival.transform.position.x > x);
+		// The attack ends at 2 s, and its ball with it.
+		e.pulsar("", 90);
+		Assert.False(vivo("LightningBall(Clone)"));
 	}
 
 	[Fact]
@@ -301,6 +304,28 @@ public class peleas
 		Assert.True(plasma && electrico && recarga);
 	}
 
+	[Fact]
+	public void el_tajo_del_rival_2_no_llega_antes_de_1_2_s_de_su_patada()
+	{
+		while (game.enemigo == 1)
+		{
+			e.golpe(e.rival, "Bip01 R Foot_end");
+			e.pulsar("", 1);
+		}
+		int patada = 0;
+		string antes = "";
+		for (int i = 0; i < 2500; i++)
+		{
+			int tajos = cuantos("sla(Clone)");
+			e.pulsar("", 1);
+			if (clip(e.rival).EndsWith("|blow_kick_front") && clip(e.rival) != antes)
+				patada = e.cuadros;
+			if (cuantos("sla(Clone)") > tajos)
+				Assert.True(e.cuadros - patada >= 72);
+			antes = clip(e.rival);
+		}
+	}
+
 	[Theory]
 	[InlineData(1, new[] { 1, 2, 3, 4 }, 5, 7)]
 	[InlineData(2, new[] { 1, 2, 3 }, 1, 1)]
@@ -325,5 +350,21 @@ public class peleas
 		Assert.Equal(rivales, vistos);
 		Assert.Equal(enemigoFinal, game.enemigo);
 		Assert.Equal(escenaFinal, SceneManager.asked);
+	}
+
+	[Fact]
+	public void en_el_nivel_2_el_rival_3_cae_2_s_antes_de_la_escena_1()
+	{
+		e = new escena(2, 1);
+		while (game.enemigo < 3 || !clip(e.rival).EndsWith("|die_backwards"))
+		{
+			e.golpe(e.rival, "Bip01 R Foot_end");
+			e.pulsar("", 1);
+		}
+		int caida = e.cuadros;
+		while (SceneManager.asked < 0)
+			e.pulsar("", 1);
+		Assert.Equal(1, SceneManager.asked);
+		Assert.InRange(e.cuadros - caida, 119, 121);
 	}
 }
