@@ -326,7 +326,7 @@ public class controlador : MonoBehaviour
 					if(tiempocaido > 1.2f  && !sncaido)
 					{
 						// Uses sespada's rotation, not scaido's own.
-						pcaido = (GameObject)Instantiate(scaido, new Vector3(transform.position.x +2,transform.position.y,-10), sespada.transform.rotation);
+						pcaido = Instantiate(scaido, new Vector3(transform.position.x +2,transform.position.y,-10), sespada.transform.rotation);
 						sncaido = true;
 					
 
@@ -399,7 +399,7 @@ public class controlador : MonoBehaviour
 				    }
 				    if (tiempoa3 > .4f && !ps3)
 				    {
-					    pspoder2 =(GameObject)Instantiate(spoder2, new Vector3(transform.position.x+1f,transform.position.y+0.5f,-10), spoder2.transform.rotation);
+					    pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x+1f,transform.position.y+0.5f,-10), spoder2.transform.rotation);
 						game.poder -= 50f;
 						barravida2.vida3 -=50;
 						ps3 = true;
@@ -483,7 +483,7 @@ public class controlador : MonoBehaviour
 					if(ki == false)
 					{
 						ki = true;
-                        pecubriendo =(GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x ,transform.position.y-2,-10), ecubriendo.transform.rotation);
+                        pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x ,transform.position.y-2,-10), ecubriendo.transform.rotation);
                     }
 					if(game.poder < 256)
 					{
@@ -520,7 +520,7 @@ public class controlador : MonoBehaviour
 
 					    // The beam start sound goes into pspatada, so bpspatada's timer destroys
 					    // it later.
-					    pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
+					    pspatada = Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
 					    bpspatada = true;
 
 					    ataque3 = true;
@@ -549,7 +549,7 @@ public class controlador : MonoBehaviour
 					ataque4 = true;
 					game.mensaje=string.Empty;
 					golpe = 2;
-				    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y,-10), sespada.transform.rotation);
+				    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y,-10), sespada.transform.rotation);
 				    bsespada = true;
 
 			    }
@@ -560,11 +560,11 @@ public class controlador : MonoBehaviour
 					if(ataque==false && ataque2==false && ataque3==false&& ataque4==false && golpeado==false && caido == false && game.poder>50)
 				    {
 						anim.CrossFade("ecx.vegeta.gt.qc_skeleton|ref_charge_bigbang");
-					    pspoder =(GameObject)Instantiate(spoder, new Vector3(transform.position.x,transform.position.y+.5f,-10), spoder.transform.rotation);
+					    pspoder = Instantiate(spoder, new Vector3(transform.position.x,transform.position.y+.5f,-10), spoder.transform.rotation);
 	
 					    ataque2 = true;
 						    golpe = 4;
-					    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
+					    psespada = Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y,-10), sespada.transform.rotation);
 					    bsespada = true;
 					    game.mensaje=string.Empty;
 
@@ -641,7 +641,7 @@ public class controlador : MonoBehaviour
 							caido = false;
 							anim.CrossFade("ecx.vegeta.gt.qc_skeleton|combo_1_hit");
 							golpeado = true;
-							pSangrepokita = (GameObject)Instantiate(Sangrepokita,
+							pSangrepokita = Instantiate(Sangrepokita,
 								new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
 							if (game.enemigo == 1)
@@ -701,7 +701,7 @@ public class controlador : MonoBehaviour
 							caido = false;
 							anim.CrossFade("ecx.vegeta.gt.qc_skeleton|combo_1_hit");
 							golpeado = true;
-							pSangrepokita = (GameObject)Instantiate(Sangrepokita,
+							pSangrepokita = Instantiate(Sangrepokita,
 								new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 
 							if (game.enemigo == 1)
@@ -762,7 +762,7 @@ public class controlador : MonoBehaviour
 							caido = false;
 							anim.CrossFade("ecx.vegeta.gt.qc_skeleton|combo_1_hit");
 							golpeado = true;
-							pSangrepokita = (GameObject)Instantiate(Sangrepokita,
+							pSangrepokita = Instantiate(Sangrepokita,
 								new Vector3(transform.position.x,transform.position.y+1,-10), Sangrepokita.transform.rotation);
 							if (game.enemigo == 1)
 							{

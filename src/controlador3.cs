@@ -221,7 +221,7 @@ public class controlador3 : MonoBehaviour
                 tiempocaido = tiempocaido + 1 * Time.deltaTime;
                 if(tiempocaido > 1.2f && !sncaido)
                 {
-                    pcaido = (GameObject)Instantiate(scaido, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                    pcaido = Instantiate(scaido, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
                     sncaido = true;
                 }
                 if (tiempocaido > 1.7f)
@@ -278,7 +278,7 @@ public class controlador3 : MonoBehaviour
                 }
                 if(tiempoa3 > 0.4f && !ps3)
                 {
-                    pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x+1, transform.position.y+0.5f, -10), spoder2.transform.rotation);
+                    pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x+1, transform.position.y+0.5f, -10), spoder2.transform.rotation);
                     game.poder -= 150;barravida2.vida3 -= 150;
                     ps3 = true;
                     col.caida = true;
@@ -350,7 +350,7 @@ public class controlador3 : MonoBehaviour
                 if (!ki)
                 {
                     ki = true;
-                    pecubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
+                    pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
                 }
                 // Charging adds 1 energy per frame while the button is held, so the refill rate
                 // depends on frame rate. It is capped at 256, the starting value.
@@ -376,7 +376,7 @@ public class controlador3 : MonoBehaviour
                     anim["ecx.vegeta.gt.4.qc_skeleton|ref_charge_genericbeam"].speed = 3;
                     anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|ref_charge_genericbeam");
                     game.mensaje = "";
-                    pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                    pspatada = Instantiate(spuño, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
                     bpspatada = true;
                     ataque3 = true;
                     iespecial = true;
@@ -395,7 +395,7 @@ public class controlador3 : MonoBehaviour
                 ataque4 = true;
                 game.mensaje = "";
                 golpe = 2;
-                psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                psespada = Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
                 bsespada = true;
             }
             if (mButtonF.isDown)
@@ -404,9 +404,9 @@ public class controlador3 : MonoBehaviour
                 {
                     anim["ecx.vegeta.gt.4.qc_skeleton|ref_charge_bigbang"].speed = 6;
                     anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|ref_charge_bigbang");
-                    pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.5f, -10), spoder.transform.rotation);
+                    pspoder = Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.5f, -10), spoder.transform.rotation);
                     ataque2 = true; golpe = 4; 
-                    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x+2, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;
                     game.mensaje = "";
                 }
@@ -462,7 +462,7 @@ public class controlador3 : MonoBehaviour
             anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             // Hand hits deal 2 to 8 depending on game.enemigo. Any value outside 1..6 plays the
             // hit reaction but deals no damage.
             if (game.enemigo == 1) { game.vida -= 2; barravida2.vida -= 2; }
@@ -483,7 +483,7 @@ public class controlador3 : MonoBehaviour
             anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1) { game.vida -= 2; barravida2.vida -= 2; }
             if (game.enemigo == 2) { game.vida -= 2; barravida2.vida -= 2; }
             if (game.enemigo == 3) { game.vida -= 3; barravida2.vida -= 3; }
@@ -502,7 +502,7 @@ public class controlador3 : MonoBehaviour
             anim.CrossFade("ecx.vegeta.gt.4.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             // Kicks deal 5 against enemies 1 to 4, 10 against enemy 5 and 15 against enemy 6.
             if (game.enemigo == 1) { game.vida -= 5; barravida2.vida -= 5; }
             if (game.enemigo == 2) { game.vida -= 5; barravida2.vida -= 5; }
