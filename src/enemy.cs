@@ -159,7 +159,7 @@ public class enemy : MonoBehaviour
 		if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_strong_attack1_hit");
 		if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_strong_attack1_hit");
                                 golpeado = true;
-								pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation));
+								pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 								// Damage depends on game.sayayin: 1, 2 or 3 deal 2, 4 or 8. Any
 								// other value deals none.
 								if (game.sayayin == 1) {
@@ -189,7 +189,7 @@ public class enemy : MonoBehaviour
 		if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_strong_attack1_hit");
 		if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_strong_attack1_hit");
 								golpeado = true;
-								pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation));
+								pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 								if (game.sayayin == 1) {
 										vida = vida - 2;
 										barravida2.vida2 += 2;
@@ -218,7 +218,7 @@ public class enemy : MonoBehaviour
 		if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_strong_attack1_hit");
 		if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_strong_attack1_hit");
                                 golpeado = true;
-								pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation));
+								pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 								if (game.sayayin == 1) {
 										vida = vida - 2;
 										barravida2.vida2 += 2;
@@ -246,7 +246,7 @@ public class enemy : MonoBehaviour
 		if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_strong_attack1_hit");
 		if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_strong_attack1_hit");
 								golpeado = true;
-								pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation));
+								pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 								if (game.sayayin == 1) {
 										vida = vida - 2;
 										barravida2.vida2 += 2;
@@ -376,7 +376,7 @@ if (vida < 150) {
 						if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|back_flip");
 						if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|back_flip");
 						caido = true;
-						pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, 11.33f), Sangrepokita.transform.rotation));
+						pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, 11.33f), Sangrepokita.transform.rotation);
 						controlador.pespecial = false;
 						controlador2.pespecial = false;
 						controlador3.pespecial = false;
@@ -394,8 +394,8 @@ if (vida < 150) {
 				if(game.nivel==1)anim.CrossFade("frieza.qc_skeleton|left_medium_attack1");
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_medium_attack1");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_medium_attack1");
-										pspatada = ((GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation));
-										pspoder = ((GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y+0.2f, -10), spoder.transform.rotation));
+										pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+										pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y+0.2f, -10), spoder.transform.rotation);
 										dpoder = true;
 										ataque2 = true;
 										slah = false;
@@ -422,7 +422,7 @@ if (vida < 150) {
 								golpeado = true;
 								vida = vida - 10;
 								barravida2.vida2 += 10;
-								pSangrepokita = ((GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation));
+								pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 						}
 						golpeextra = false;
 				}
@@ -523,7 +523,7 @@ if (vida < 150) {
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|ref_autopunch");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|ref_autopunch");
 								ataque = true;
-								pspatada = ((GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation));
+								pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
 								bpspatada = true;
 								slah = false;
 						}
@@ -531,8 +531,8 @@ if (vida < 150) {
 				if(game.nivel==1)anim.CrossFade("frieza.qc_skeleton|left_medium_attack1");
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|left_medium_attack1");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|left_medium_attack1");
-								pspatada = ((GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation));
-								pspoder = ((GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y+0.5f, -10), spoder.transform.rotation));
+								pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+								pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1, transform.position.y+0.5f, -10), spoder.transform.rotation);
 								dpoder = true;
 								ataque2 = true;
 								slah = false;
@@ -546,7 +546,7 @@ if (vida < 150) {
 				if(game.nivel==1)anim.CrossFade("frieza.qc_skeleton|combo_1");
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|combo_1");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|combo_1");
-								psespada = ((GameObject)Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation));
+								psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
 								ataque4 = true;
 								iespecial = true;
 								slah = false;
@@ -556,7 +556,7 @@ if (vida < 150) {
 				if(game.nivel==2)anim.CrossFade("cell.qc_skeleton|blow_kick_front");
 				if(game.nivel==3)anim.CrossFade("fatbuu.qc_skeleton|blow_kick_front");
 								ataque3 = true;
-								pspatada = ((GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation));
+								pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
 								bpspatada = true;
 								if (slah == false) {
 										slah = true;
@@ -590,7 +590,7 @@ if (vida < 150) {
 				if (ataque4) {
 						tiempoa4 = tiempoa4 + 1 * Time.deltaTime;
 						if (tiempoa4 > 1 && actip2 == false && !golpeado && !caido) {
-								pspoder2 = ((GameObject)Instantiate (spoder2, new Vector3 (transform.position.x-1.8f, transform.position.y-1, -10), spoder.transform.rotation));
+								pspoder2 = Instantiate (spoder2, new Vector3 (transform.position.x-1.8f, transform.position.y-1, -10), spoder.transform.rotation);
 								pespecial = true;
 								actip2 = true;
 								poder = poder - 150;
@@ -641,7 +641,7 @@ if (vida < 150) {
 				game.xe = this.transform.position.x;
 				// tiempoperder is 0 only on the first frame, so the effect spawns once.
 				if (game.enemigo == 1 && tiempoperder == 0) {
-						evoluc = ((GameObject)Instantiate (evol, new Vector3 (transform.position.x,transform.position.y-1,-10), evol.transform.rotation));
+						evoluc = Instantiate (evol, new Vector3 (transform.position.x,transform.position.y-1,-10), evol.transform.rotation);
 					}
 					tiempoperder = tiempoperder + 1 * Time.deltaTime;
 					// After 2 s the enemy moves to z = -300, out of the fighting plane. Setting

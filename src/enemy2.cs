@@ -197,7 +197,7 @@ tiempopoder = 0.0f;
    		  }
    				  caido = true;
    		  
-   		  pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,11.33f), Sangrepokita.transform.rotation);
+   		  pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,11.33f), Sangrepokita.transform.rotation);
    		  controlador.pespecial = false;
    		  controlador2.pespecial = false;
    		  controlador3.pespecial = false;
@@ -222,8 +222,8 @@ if (game.nivel == 3){
  anim.CrossFade ("evilbuu.qc_skeleton|left_medium_attack1");
 }
       // Effects spawn at negative x offsets because the enemy faces -x, toward the player.
-      pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
-      pspoder = (GameObject)Instantiate (spoder, new Vector3(transform.position.x - 1.0f,transform.position.y + 0.2f,-10.0f), spoder.transform.rotation);
+      pspatada = Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
+      pspoder = Instantiate (spoder, new Vector3(transform.position.x - 1.0f,transform.position.y + 0.2f,-10.0f), spoder.transform.rotation);
       dpoder = true;         
 			   ataque2 = true;	   
 			   slah = false;
@@ -258,7 +258,7 @@ anim.CrossFade ("evilbuu.qc_skeleton|left_strong_attack1_hit");
    golpeado = true;
    vida = vida - 10.0f; 
  barravida2.vida2 += 10;
-pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10.0f), Sangrepokita.transform.rotation);
+pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10.0f), Sangrepokita.transform.rotation);
 }
 golpeextra = false;
 }
@@ -308,7 +308,7 @@ if (slah){
 tiempogolpe += 1.0f * Time.deltaTime;
 if (tiempogolpe > 1.2f){
 if (!caido && !golpeado){
-psla = (GameObject)Instantiate (sla, new Vector3(transform.position.x,transform.position.y + 1,-10.0f), sla.transform.rotation);
+psla = Instantiate (sla, new Vector3(transform.position.x,transform.position.y + 1,-10.0f), sla.transform.rotation);
 }
 tiempogolpe = 0.0f;
 slah = false;
@@ -382,7 +382,7 @@ parado = true;
                anim.CrossFade ("evilbuu.qc_skeleton|ref_autopunch");
                }
 ataque = true;	
-  pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
+  pspatada = Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
 			   bpspatada = true;
 			   slah = false;
 					   }
@@ -396,8 +396,8 @@ if (game.nivel == 1){
                			   if (game.nivel == 3){	
                			   anim.CrossFade ("evilbuu.qc_skeleton|left_medium_attack1");
                			   }
-      pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
-      pspoder = (GameObject)Instantiate (spoder, new Vector3(transform.position.x - 1.0f,transform.position.y + 0.5f,-10.0f), spoder.transform.rotation);
+      pspatada = Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
+      pspoder = Instantiate (spoder, new Vector3(transform.position.x - 1.0f,transform.position.y + 0.5f,-10.0f), spoder.transform.rotation);
       dpoder = true;         
 			   ataque2 = true;	   
 			   slah = false;
@@ -418,7 +418,7 @@ if (game.nivel == 1){
                 					if (game.nivel == 3){	
                 					anim.CrossFade ("evilbuu.qc_skeleton|combo_1");
                 					}
-      psespada = (GameObject)Instantiate (sespada, new Vector3(transform.position.x + 2.0f,transform.position.y,-10.33f), sespada.transform.rotation);
+      psespada = Instantiate (sespada, new Vector3(transform.position.x + 2.0f,transform.position.y,-10.33f), sespada.transform.rotation);
 			   ataque4 = true;
 			   iespecial = true;
 			   slah = false;
@@ -434,7 +434,7 @@ if (game.nivel == 1){
                	  				 anim.CrossFade ("evilbuu.qc_skeleton|blow_kick_front");
                	  				 }
 			   					 ataque3 = true;		
-pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
+pspatada = Instantiate (spatada, new Vector3(transform.position.x - 2.0f,transform.position.y,-10.0f), sespada.transform.rotation);
 			   bpspatada = true;                  
                					 if (!slah){
                					 slah = true;                                
@@ -470,7 +470,7 @@ pspatada = (GameObject)Instantiate (spatada, new Vector3(transform.position.x - 
                  // against repeats. A hit or knockdown before then cancels the shot, but the
                  // attack still ends at 1.2 s.
                  if (tiempoa4 > 1.0f && actip2 == false && golpeado == false && caido == false){
-pspoder2 = (GameObject)Instantiate (spoder2, new Vector3(transform.position.x - 1.8f,transform.position.y - 1.0f,-10),spoder.transform.rotation);
+pspoder2 = Instantiate (spoder2, new Vector3(transform.position.x - 1.8f,transform.position.y - 1.0f,-10),spoder.transform.rotation);
 pespecial = true;
 actip2 = true;
 poder = poder - 150.0f;  
@@ -526,7 +526,7 @@ game.xe = transform.position.x;
 // tiempoperder is still exactly zero only on the first power-up frame, so the evolution effect
 // spawns once. If Time.deltaTime is zero on that frame, the check also passes on the next frame.
 if (game.enemigo == 2 && tiempoperder == 0){
-evoluc = (GameObject) Instantiate(evol,new Vector3(transform.position.x,transform.position.y - 1,-10),evol.transform.rotation);
+evoluc = Instantiate(evol,new Vector3(transform.position.x,transform.position.y - 1,-10),evol.transform.rotation);
 }
 tiempoperder += 1.0f * Time.deltaTime;
 // After 2 seconds the enemy parks at z = -300 and sets game.enemigo to 3 with activaenemigo
@@ -571,7 +571,7 @@ game.enemigo = 3;
 				   				   anim.CrossFade ("evilbuu.qc_skeleton|left_strong_attack1_hit");
 				   				   }
 				   	  golpeado = true;
-								   pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
+								   pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
 	  // Damage scales with game.sayayin: 1, 2 and 3 give 2, 4 and 8.
 	  if (game.sayayin == 1){
 	  vida = vida - 2.0f;
@@ -609,7 +609,7 @@ game.enemigo = 3;
 				   				   anim.CrossFade ("evilbuu.qc_skeleton|left_strong_attack1_hit");
 				   				   }
 				   	  golpeado = true;
-								   pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
+								   pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
 	  if (game.sayayin == 1){
 	  vida = vida - 2.0f;
 	  	  barravida2.vida2 += 2;
@@ -646,7 +646,7 @@ game.enemigo = 3;
 					    	   anim.CrossFade ("evilbuu.qc_skeleton|left_strong_attack1_hit");
 					    	   }
 								   golpeado = true;
-								   pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
+								   pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
 	  if (game.sayayin == 1){
 	  vida = vida - 2.0f;
 	  	   barravida2.vida2 += 2;
@@ -683,7 +683,7 @@ game.enemigo = 3;
 				   				   anim.CrossFade ("evilbuu.qc_skeleton|left_strong_attack1_hit");
 				   				   }
 				   	  golpeado = true;
-								   pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
+								   pSangrepokita = Instantiate (Sangrepokita, new Vector3(transform.position.x,transform.position.y + 1,-10), Sangrepokita.transform.rotation);
 	  if (game.sayayin == 1){
 	  vida = vida - 2.0f;
 	  	   barravida2.vida2 += 2;

@@ -221,7 +221,7 @@ public class enemy3 : MonoBehaviour
 						anim.CrossFade ("majinbuu.qc_skeleton|back_flip");
 					}
 					caido = true;
-					pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, 11.33f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, 11.33f), Sangrepokita.transform.rotation);
 					controlador.pespecial = false;
 					controlador2.pespecial = false;
 					controlador3.pespecial = false;
@@ -247,8 +247,8 @@ public class enemy3 : MonoBehaviour
 							if (game.nivel == 3) {
 								anim.CrossFade ("majinbuu.qc_skeleton|left_medium_attack1");
 							}
-							pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
-							pspoder = (GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1.0f, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+							pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
+							pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1.0f, transform.position.y + 0.2f, -10), spoder.transform.rotation);
 							dpoder = true;
 							ataque2 = true;
 							slah = false;
@@ -285,7 +285,7 @@ public class enemy3 : MonoBehaviour
 						golpeado = true;
 						vida = vida - 10.0f;
 						barravida2.vida2 = barravida2.vida2 + 10;
-						pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+						pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 					}
 					golpeextra = false;
 
@@ -416,7 +416,7 @@ public class enemy3 : MonoBehaviour
 							anim.CrossFade ("majinbuu.qc_skeleton|ref_autopunch");
 						}
 						ataque = true;
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
 						bpspatada = true;
 						slah = false;
 					}
@@ -430,8 +430,8 @@ public class enemy3 : MonoBehaviour
 						if (game.nivel == 3) {
 							anim.CrossFade ("majinbuu.qc_skeleton|left_medium_attack1");
 						}
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
-						pspoder = (GameObject)Instantiate (spoder, new Vector3 (transform.position.x - 1.0f, transform.position.y + 0.5f, -10), spoder.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
+						pspoder = Instantiate (spoder, new Vector3 (transform.position.x - 1.0f, transform.position.y + 0.5f, -10), spoder.transform.rotation);
 						dpoder = true;
 						ataque2 = true;
 						slah = false;
@@ -451,7 +451,7 @@ public class enemy3 : MonoBehaviour
 						if (game.nivel == 3) {
 							anim.CrossFade ("majinbuu.qc_skeleton|combo_1");
 						}
-						psespada = (GameObject)Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+						psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
 						ataque4 = true;
 						// iespecial shields it from right-hand hits and beams while the special
 						// runs. It is cleared when ataque4 ends.
@@ -470,7 +470,7 @@ public class enemy3 : MonoBehaviour
 							anim.CrossFade ("majinbuu.qc_skeleton|blow_kick_front");
 						}
 						ataque3 = true;
-						pspatada = (GameObject)Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
+						pspatada = Instantiate (spatada, new Vector3 (transform.position.x - 2.0f, transform.position.y, -10), sespada.transform.rotation);
 						bpspatada = true;
 						if (slah == false) {
 							slah = true;
@@ -504,7 +504,7 @@ public class enemy3 : MonoBehaviour
 					// again. If the enemy is hit or knocked down between 1.0 and 1.2 s, no beam
 					// fires and no energy is spent.
 					if (tiempoa4 > 1.0f && actip2 == false && golpeado == false && caido == false) {
-						pspoder2 = (GameObject)Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y - 1.0f, -10), spoder.transform.rotation);
+						pspoder2 = Instantiate (spoder2, new Vector3 (transform.position.x - 1.8f, transform.position.y - 1.0f, -10), spoder.transform.rotation);
 						pespecial = true;
 						actip2 = true;
 						poder = poder - 150.0f;
@@ -580,7 +580,7 @@ public class enemy3 : MonoBehaviour
 				// none is spawned.
 				if (game.enemigo == 3 && tiempoperder == 0) {
 					
-					evoluc = (GameObject)Instantiate (evol, new Vector3 (transform.position.x, transform.position.y - 1, -10), evol.transform.rotation);
+					evoluc = Instantiate (evol, new Vector3 (transform.position.x, transform.position.y - 1, -10), evol.transform.rotation);
 				}
 				// On level 2 the counter has its own step above, so it is not advanced twice.
 				if (game.nivel != 2) {
@@ -624,7 +624,7 @@ public class enemy3 : MonoBehaviour
 					anim.CrossFade ("majinbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
 				// Damage scales with game.sayayin: 2, 4 or 8. Any other value deals no damage.
 				if (game.sayayin == 1) {
@@ -662,7 +662,7 @@ public class enemy3 : MonoBehaviour
 					anim.CrossFade ("majinbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1) {
 					vida = vida - 2.0f;
 					barravida2.vida2 = barravida2.vida2 + 2;
@@ -697,7 +697,7 @@ public class enemy3 : MonoBehaviour
 					anim.CrossFade ("majinbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1) {
 					vida = vida - 2.0f;
 					barravida2.vida2 = barravida2.vida2 + 2;
@@ -732,7 +732,7 @@ public class enemy3 : MonoBehaviour
 					anim.CrossFade ("majinbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate (Sangrepokita, new Vector3 (transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1) {
 					vida = vida - 2.0f;
 					barravida2.vida2 = barravida2.vida2 + 2;
