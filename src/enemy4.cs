@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -208,22 +207,22 @@ public class enemy4 : MonoBehaviour
 		// When another enemy is active, this one is parked far back on z, out of the fight.
 		if (game.enemigo == 2)
 		{
-			base.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -300f);
+			transform.position = new Vector3(transform.position.x, transform.position.y, -300f);
 		}
 		if (game.enemigo == 1)
 		{
-			base.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -300f);
+			transform.position = new Vector3(transform.position.x, transform.position.y, -300f);
 		}
 		if (game.enemigo == 3)
 		{
-			base.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -300f);
+			transform.position = new Vector3(transform.position.x, transform.position.y, -300f);
 		}
 		// Activation happens once, at the position game.xe. activado stops a later activaenemigo
 		// from moving it again.
 		if (game.activaenemigo && !activado && game.enemigo == 4)
 		{
 			barravida2.vida2 = 0;
-			base.transform.position = new Vector3(game.xe, base.transform.position.y, -10f);
+			transform.position = new Vector3(game.xe, transform.position.y, -10f);
 			game.activaenemigo = false;
 			activado = true;
 		}
@@ -237,14 +236,14 @@ public class enemy4 : MonoBehaviour
 		{
 			// x, y and z are published as statics for other scripts. game.xe tracks this enemy's
 			// position for the next activation.
-			x = base.transform.position.x;
-			game.xe = base.transform.position.x;
+			x = transform.position.x;
+			game.xe = transform.position.x;
 			if (bspuño)
 			{
 				tiemposonidos += 1f * Time.deltaTime;
 				if (tiemposonidos > 1f)
 				{
-					UnityEngine.Object.Destroy(pspuño);
+					Destroy(pspuño);
 					bspuño = false;
 					tiemposonidos = 0f;
 				}
@@ -285,7 +284,7 @@ public class enemy4 : MonoBehaviour
 					anim.CrossFade("kidbuu.qc_skeleton|back_flip");
 				}
 				caido = true;
-				pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, 11.33f), Sangrepokita.transform.rotation);
 				controlador.pespecial = false;
 				controlador2.pespecial = false;
 				controlador3.pespecial = false;
@@ -298,11 +297,11 @@ public class enemy4 : MonoBehaviour
 				tiempomover += 1f * Time.deltaTime;
 				if (x < 43f)
 				{
-					base.transform.position = new Vector3(base.transform.position.x + 0.4f, base.transform.position.y, base.transform.position.z);
+					transform.position = new Vector3(transform.position.x + 0.4f, transform.position.y, transform.position.z);
 				}
 				if (tiempomover > 1f)
 				{
-					accion = UnityEngine.Random.value;
+					accion = Random.value;
 					if (accion < 0.5 && poder > 50f)
 					{
 						if (game.nivel == 1)
@@ -313,8 +312,8 @@ public class enemy4 : MonoBehaviour
 						{
 							anim.CrossFade("kidbuu.qc_skeleton|left_medium_attack1");
 						}
-						pspatada = (GameObject)UnityEngine.Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
-						pspoder = (GameObject)UnityEngine.Object.Instantiate(spoder, new Vector3(base.transform.position.x - 1f, base.transform.position.y + 0.5f, -10f), spoder.transform.rotation);
+						pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
+						pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1f, transform.position.y + 0.5f, -10f), spoder.transform.rotation);
 						dpoder = true;
 						ataque2 = true;
 						slah = false;
@@ -350,7 +349,7 @@ public class enemy4 : MonoBehaviour
 					golpeado = true;
 					vida -= 10f;
 					barravida2.vida2 += 10;
-					pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+					pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 				}
 				golpeextra = false;
 			}
@@ -359,7 +358,7 @@ public class enemy4 : MonoBehaviour
 				tdpoder += 1f * Time.deltaTime;
 				if (tdpoder > 5f)
 				{
-					UnityEngine.Object.Destroy(pspoder);
+					Destroy(pspoder);
 					dpoder = false;
 					tdpoder = 0f;
 				}
@@ -369,7 +368,7 @@ public class enemy4 : MonoBehaviour
 				tiempocubrido += 1f * Time.deltaTime;
 				if (tiempocubrido > 1.5f)
 				{
-					UnityEngine.Object.Destroy(pcubriendo);
+					Destroy(pcubriendo);
 					cubrido = false;
 					tiempocubrido = 0f;
 				}
@@ -379,7 +378,7 @@ public class enemy4 : MonoBehaviour
 				tiemposonidos += 1f * Time.deltaTime;
 				if (tiemposonidos > 1f)
 				{
-					UnityEngine.Object.Destroy(psespada);
+					Destroy(psespada);
 					bsespada = false;
 					tiemposonidos = 0f;
 				}
@@ -389,7 +388,7 @@ public class enemy4 : MonoBehaviour
 				tiemposonidos += 1f * Time.deltaTime;
 				if (tiemposonidos > 1f)
 				{
-					UnityEngine.Object.Destroy(pspatada);
+					Destroy(pspatada);
 					bpspatada = false;
 					tiemposonidos = 0f;
 				}
@@ -418,7 +417,7 @@ public class enemy4 : MonoBehaviour
 			// The enemy is never allowed to the left of game.xw and is snapped to game.xw + 1.3.
 			if (x < game.xw)
 			{
-				base.transform.position = new Vector3(game.xw + 1.3f, base.transform.position.y, base.transform.position.z);
+				transform.position = new Vector3(game.xw + 1.3f, transform.position.y, transform.position.z);
 			}
 			if (!ataque2 && !ataque3 && !ataque4 && !ataque && !golpeado && !caido)
 			{
@@ -450,7 +449,7 @@ public class enemy4 : MonoBehaviour
 					{
 						anim.CrossFade("kidbuu.qc_skeleton|fly_forward");
 					}
-					base.transform.position = new Vector3(base.transform.position.x - 0.2f, base.transform.position.y, base.transform.position.z);
+					transform.position = new Vector3(transform.position.x - 0.2f, transform.position.y, transform.position.z);
 					corriendo = true;
 					slah = false;
 				}
@@ -460,7 +459,7 @@ public class enemy4 : MonoBehaviour
 			// repeats next frame.
 			if (!ataque2 && !ataque3 && !ataque4 && !ataque && !parado && !corriendo && !caido && !golpeado)
 			{
-				accion = UnityEngine.Random.value;
+				accion = Random.value;
 				if (accion > 0.7f)
 				{
 					if (game.nivel == 1)
@@ -486,7 +485,7 @@ public class enemy4 : MonoBehaviour
 						anim.CrossFade("kidbuu.qc_skeleton|ref_autopunch");
 					}
 					ataque = true;
-					pspatada = (GameObject)UnityEngine.Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
+					pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
 					bpspatada = true;
 					slah = false;
 				}
@@ -500,8 +499,8 @@ public class enemy4 : MonoBehaviour
 					{
 						anim.CrossFade("kidbuu.qc_skeleton|left_medium_attack1");
 					}
-					pspatada = (GameObject)UnityEngine.Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
-					pspoder = (GameObject)UnityEngine.Object.Instantiate(spoder, new Vector3(base.transform.position.x - 1f, base.transform.position.y + 0.2f, -10f), spoder.transform.rotation);
+					pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
+					pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1f, transform.position.y + 0.2f, -10f), spoder.transform.rotation);
 					dpoder = true;
 					ataque2 = true;
 					slah = false;
@@ -521,7 +520,7 @@ public class enemy4 : MonoBehaviour
 					{
 						anim.CrossFade("kidbuu.qc_skeleton|combo_1");
 					}
-					psespada = (GameObject)UnityEngine.Object.Instantiate(sespada, new Vector3(base.transform.position.x + 2f, base.transform.position.y, -10.33f), sespada.transform.rotation);
+					psespada = Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10.33f), sespada.transform.rotation);
 					ataque4 = true;
 					iespecial = true;
 					slah = false;
@@ -537,7 +536,7 @@ public class enemy4 : MonoBehaviour
 						anim.CrossFade("kidbuu.qc_skeleton|blow_kick_front");
 					}
 					ataque3 = true;
-					pspatada = (GameObject)UnityEngine.Object.Instantiate(spatada, new Vector3(base.transform.position.x - 2f, base.transform.position.y, -10f), sespada.transform.rotation);
+					pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2f, transform.position.y, -10f), sespada.transform.rotation);
 					bpspatada = true;
 					if (!slah)
 					{
@@ -580,7 +579,7 @@ public class enemy4 : MonoBehaviour
 				tiempoa4 += 1f * Time.deltaTime;
 				if (tiempoa4 > 1f && !actip2 && !golpeado && !caido)
 				{
-					pspoder2 = (GameObject)UnityEngine.Object.Instantiate(spoder2, new Vector3(base.transform.position.x - 1.8f, base.transform.position.y - 1f, -10f), spoder.transform.rotation);
+					pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x - 1.8f, transform.position.y - 1f, -10f), spoder.transform.rotation);
 					pespecial = true;
 					actip2 = true;
 					poder -= 150f;
@@ -595,9 +594,9 @@ public class enemy4 : MonoBehaviour
 				}
 			}
 			// Re-read after this frame's movement, so other scripts see the final position.
-			x = base.transform.position.x;
-			y = base.transform.position.y;
-			z = base.transform.position.z;
+			x = transform.position.x;
+			y = transform.position.y;
+			z = transform.position.z;
 			if (parado)
 			{
 				tiempoparado += 1f * Time.deltaTime;
@@ -612,7 +611,7 @@ public class enemy4 : MonoBehaviour
 				tiempocaido += 1f * Time.deltaTime;
 				if (tiempocaido > 1.6f)
 				{
-					UnityEngine.Object.Destroy(pcaido);
+					Destroy(pcaido);
 					caido = false;
 					tiempocaido = 0f;
 				}
@@ -647,7 +646,7 @@ public class enemy4 : MonoBehaviour
 			tiempoperder += 1f * Time.deltaTime;
 			if (tiempoperder > 2f)
 			{
-				base.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, -300f);
+				transform.position = new Vector3(transform.position.x, transform.position.y, -300f);
 				perdio = true;
 				game.enemigo = 5;
 				if (game.nivel == 1)
@@ -672,7 +671,7 @@ public class enemy4 : MonoBehaviour
 		{
 			// Half of the left-hand hits land. The rest are blocked for 5 energy, unless energy is
 			// 5 or less or a block is already active, in which case the hit lands anyway.
-			escudo = UnityEngine.Random.value;
+			escudo = Random.value;
 			if (escudo > 0.5f)
 			{
 				ataque = false;
@@ -690,7 +689,7 @@ public class enemy4 : MonoBehaviour
 					anim.CrossFade("kidbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 				// Damage scales with game.sayayin: 1, 2 and 3 deal 2, 4 and 8. Any other value
 				// plays the hit reaction with no damage.
 				if (game.sayayin == 1)
@@ -734,7 +733,7 @@ public class enemy4 : MonoBehaviour
 					anim.CrossFade("kidbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1)
 				{
 					vida -= 2f;
@@ -756,7 +755,7 @@ public class enemy4 : MonoBehaviour
 		// special. Left-hand hits are ignored only while knocked down.
 		if (collision.gameObject.name == "Bip01 R Hand" && !golpeado && !caido && !iespecial)
 		{
-			escudo = UnityEngine.Random.value;
+			escudo = Random.value;
 			if (escudo > 0.5f)
 			{
 				ataque = false;
@@ -774,7 +773,7 @@ public class enemy4 : MonoBehaviour
 					anim.CrossFade("kidbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1)
 				{
 					vida -= 2f;
@@ -814,7 +813,7 @@ public class enemy4 : MonoBehaviour
 					anim.CrossFade("kidbuu.qc_skeleton|left_strong_attack1_hit");
 				}
 				golpeado = true;
-				pSangrepokita = (GameObject)UnityEngine.Object.Instantiate(Sangrepokita, new Vector3(base.transform.position.x, base.transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1f, -10f), Sangrepokita.transform.rotation);
 				if (game.sayayin == 1)
 				{
 					vida -= 2f;
