@@ -582,16 +582,16 @@ public class enemy3 : MonoBehaviour
 					
 					evoluc = Instantiate (evol, new Vector3 (transform.position.x, transform.position.y - 1, -10), evol.transform.rotation);
 				}
-				// On level 2 the counter has its own step above, so it is not advanced twice.
+				// Levels 1 and 3 only: level 2 has its own step and ending above. After 2 s it
+				// leaves the plane and requests the opponent in slot 4.
 				if (game.nivel != 2) {
 					tiempoperder = tiempoperder + 1f * Time.deltaTime;
-				}
-				// On levels 1 and 3, after 2 s it leaves the plane and requests the opponent in slot 4.
-				if (tiempoperder > 2.0f && game.nivel != 2) {
-					transform.position = new Vector3 (transform.position.x, transform.position.y, -300);
-					perdio = true;
-					game.activaenemigo = true;
-					game.enemigo = 4;
+					if (tiempoperder > 2.0f) {
+						transform.position = new Vector3 (transform.position.x, transform.position.y, -300);
+						perdio = true;
+						game.activaenemigo = true;
+						game.enemigo = 4;
+					}
 				}
 			}
 		}
